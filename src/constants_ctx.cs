@@ -76,4 +76,15 @@ namespace Melratia.wdapi_dotnet
         [System.Runtime.InteropServices.DllImport("wdapi1290.dll", EntryPoint = "Stat2Str")]
         public unsafe static extern sbyte* Stat2Str(UInt32 dwStatus);
     }
+
+    public struct utils
+    {
+        /// <summary>
+        /// Returns the text of a status code, copied from the native library's string.
+        /// </summary>
+        public unsafe static string Stat2Str(UInt32 dwStatus)
+        {
+            return new string(utils_nonmanaged.Stat2Str(dwStatus));
+        }
+    }
 }

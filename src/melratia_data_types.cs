@@ -495,6 +495,26 @@ namespace Melratia.wdapi_dotnet
         //union 
         public _I I;
 
+        public struct MEM
+        {
+            public UInt64 pPhysicalAddr;      //Physical address of the start of the range
+            public UInt32 dwBytes;            //Length of the range in bytes
+            public UInt32 dwOptions;          //Memory options (see WD_ITEM_MEM_OPTIONS)
+        }
+
+        public struct I_O
+        {
+            public UInt64 pAddr;              //First port of the range
+            public UInt32 dwBytes;            //Length of the range in bytes
+        }
+
+        public struct INT
+        {
+            public UInt32 dwInterrupt;        //Number of the interrupt
+            public UInt32 dwOptions;          //Interrupt options (see WD_INTERRUPT_OPTIONS)
+            public UInt32 hInterrupt;         //Handle of interrupt
+        }
+
         /// <summary>
         /// All four members start at offset 0, so this struct is as large as its largest member,
         /// and only the member that matches item should be read.
