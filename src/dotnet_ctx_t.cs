@@ -14,7 +14,7 @@ namespace Melratia.wdapi_dotnet
     /// </summary>
     struct dotnet_ctx_t
     {
-        internal Melratia.wdapi_dotnet.EVENT_HANDLER_DOTNET func;
+        internal EVENT_HANDLER_DOTNET func;
         internal IntPtr pData;
     }
 }
