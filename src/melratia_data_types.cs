@@ -63,11 +63,11 @@ namespace Melratia.wdapi_dotnet
 
         //USB1394 only
         WD_USBD_STATUS_SUCCESS = 0x00000000,
+        WD_USBD_STATUS_PENDING = 0x40000000,
         /// <summary>
         /// The USBD values are above int.MaxValue as unsigned numbers, so unchecked casts keep
         /// their bit patterns in this int-based enum; 0xc0000000 becomes -1073741824.
         /// </summary>
-        WD_USBD_STATUS_PENDING = unchecked((int)0x40000000),
         WD_USBD_STATUS_ERROR = unchecked((int)0x80000000),
         WD_USBD_STATUS_HALTED = unchecked((int)0xc0000000),
         WD_USBD_STATUS_CRC = unchecked((int)0xc0000001),
