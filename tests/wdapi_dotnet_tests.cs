@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Melratia.wdapi_dotnet;
 using Xunit;
 
 namespace Melratia.wdapi_dotnet.Tests
@@ -97,11 +96,8 @@ namespace Melratia.wdapi_dotnet.Tests
         [Fact]
         public void Stat2StrFindsTheTextByCode()
         {
-            string success = utils.Stat2Str((uint)WD_ERROR_CODES.WD_STATUS_SUCCESS);
-            string notFound = utils.Stat2Str((uint)WD_ERROR_CODES.WD_DEVICE_NOT_FOUND);
-
-            Assert.Equal("Success", success);
-            Assert.Equal("The device was not found", notFound);
+            Assert.Equal("Success", utils.Stat2Str((uint)WD_ERROR_CODES.WD_STATUS_SUCCESS));
+            Assert.Equal("The device was not found", utils.Stat2Str((uint)WD_ERROR_CODES.WD_DEVICE_NOT_FOUND));
             Assert.Equal("Unrecognized status code", utils.Stat2Str(0x2000FFFF));
         }
     }
