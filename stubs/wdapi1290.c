@@ -15,9 +15,9 @@ struct status_text
 static const struct status_text texts[] =
 {
     { 0x00000000, "Success" },
-    { 0xFFFFFFFF, "The WinDriver handle is not valid" },
+    { 0xFFFFFFFF, "The driver handle is not valid" },
 
-    { 0x20000000, "General WinDriver error" },
+    { 0x20000000, "General driver error" },
     { 0x20000001, "The handle is not valid" },
     { 0x20000002, "The pipe number is not valid" },
     { 0x20000003, "A read and a write conflict" },
@@ -47,7 +47,7 @@ static const struct status_text texts[] =
     { 0x2000001B, "A parameter is not valid" },
     { 0x2000001C, "The version is incorrect" },
     { 0x2000001D, "Try again" },
-    { 0x2000001E, "WinDriver was not found" },
+    { 0x2000001E, "The driver was not found" },
     { 0x2000001F, "The IOCTL is not valid" },
     { 0x20000020, "The operation failed" },
     { 0x20000021, "A 32-bit application is not valid here" },
